@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class BgSoundScript : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Start () 
+	{
+		DontDestroyOnLoad(this.gameObject);
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		
+	}
+}
