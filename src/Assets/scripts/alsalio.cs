@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 
 
-namespace zalrelia
+namespace alsalio_namespace
 
 {
 	public class alsalio : MonoBehaviour 

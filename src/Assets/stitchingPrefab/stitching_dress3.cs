@@ -18,7 +18,7 @@ public class stitching_dress3 : MonoBehaviour
 	{
 
 
-		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.BottomCenter);
+		TeldetixAli.ShowAddBanner (TeldetixAli.TeldetixAdPostion.POSITION_BOTTOM);
 
 
 		for (int i = 1; i <= 2; i++) {

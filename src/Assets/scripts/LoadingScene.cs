@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class LoadingScene : MonoBehaviour {
+	public static int SceneNumber;
+	// Use this for initialization
+	void Start () {
+		Application.LoadLevel (SceneNumber);
+	}
+}
