@@ -72,7 +72,7 @@ public static class Player
 		SpriteRenderer sprite = target.GetComponent<SpriteRenderer> ();
 		string state = target.name + ": " + (target.activeInHierarchy ? "active" : "inactive") + ", at " + target.transform.position;
 		if (sprite != null)
-			state += ", sprite " + (sprite.sprite == null ? "blank" : sprite.sprite.name) + ", alpha " + sprite.color.a.ToString ("0.##", CultureInfo.InvariantCulture);
+			state += ", sprite " + (sprite.sprite == null ? "blank" : sprite.sprite.name) + ", alpha " + sprite.color.a.ToString ("0.##;-0.##;0", CultureInfo.InvariantCulture);
 		state += Part ("renderer", sprite) + Part ("collider", target.GetComponent<Collider> ()) + Part ("button", target.GetComponent<tk2dButton> ()) + Part ("animator", target.GetComponent<Animator> ());
 		if (target.GetComponent<Button> () is Button button)
 			state += ", button " + (button.interactable ? "on" : "off");

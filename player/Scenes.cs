@@ -12,7 +12,7 @@ public static class Scenes
 
 	public static void Register ()
 	{
-		SceneManager.builders["LoadingScene"] = () => Main (typeof (LoadingScene));
+		SceneManager.builders["LoadingScene"] = () => Common (typeof (LoadingScene));
 		SceneManager.builders["0"] = Menu;
 		SceneManager.builders["1"] = Cutting;
 		SceneManager.builders["2"] = Joining;
@@ -70,7 +70,7 @@ public static class Scenes
 	static Sprite[] Sprites (string name, int count) => Enumerable.Range (0, count).Select (i => new Sprite { name = name + " " + i }).ToArray ();
 
 	// What every scene has: the camera, the sounds and the hit particle that the helpers play, and "Main" with the scene's script.
-	static GameObject Main (Type script)
+	static GameObject Common (Type script)
 	{
 		Make ("Main Camera", 0, 0, typeof (Camera)).tag = "MainCamera";
 		Make ("Hit_03", 0, 0, typeof (ParticleSystem));
@@ -81,7 +81,7 @@ public static class Scenes
 
 	static void Menu ()
 	{
-		GameObject main = Main (typeof (main_menu1));
+		GameObject main = Common (typeof (main_menu1));
 		if (GameObject.Find ("b.g63 (1)") == null)
 			Make ("b.g63 (1)", 0, 0, typeof (AudioSource), typeof (BgSoundScript));
 		main.GetComponent<main_menu1> ().CHaracter = Make ("CHaracter", -9, -1, typeof (SpriteRenderer));
@@ -93,7 +93,7 @@ public static class Scenes
 
 	static void Cutting ()
 	{
-		GameObject main = Main (typeof (cuttingSceneScript2));
+		GameObject main = Common (typeof (cuttingSceneScript2));
 		Transform dress = Make ("DRESS", 0, 8).transform;
 		GameObject[] dresses = { null, Make ("dress1", 0, 0, dress), Make ("dress2", 0, 0, dress) };
 		string[][] pieces = { null, new[] { "piece1", "piece2", "piece3", "piece4", "f_piece1", "f_piece2", "f_piece3", "f_piece4", "f_piece5", "f_piece6" }, new[] { "piece1", "piece2", "piece3", "piece4", "piece5", "leg-1" } };
@@ -126,7 +126,7 @@ public static class Scenes
 
 	static void Joining ()
 	{
-		GameObject main = Main (typeof (joinClothes));
+		GameObject main = Common (typeof (joinClothes));
 		GameObject[] clothes = { null, Make ("PIECESSHIRT1", 12, 0), Make ("PIECESSHIRT", 12, 0) };
 		main.GetComponent<joinClothes> ().ONDRESS = clothes;
 		string[] shirt = { "shirt", "f_piece1", "f_piece2", "f_piece3", "f_piece4", "f_piece5", "f_piece6", "f_piece7" };
@@ -146,7 +146,7 @@ public static class Scenes
 
 	static void Stitching ()
 	{
-		GameObject main = Main (typeof (stitching_dress3));
+		GameObject main = Common (typeof (stitching_dress3));
 		GameObject[] pieces = { null, Make ("PIECESSHIRT1", -12, 0, typeof (SpriteRenderer), typeof (Drag)), Make ("PIECESSHIRT", -12, 0, typeof (SpriteRenderer), typeof (Drag)) };
 		main.GetComponent<stitching_dress3> ().ONDRESS = pieces;
 		for (int p = 1; p <= 2; p++) {
@@ -165,7 +165,7 @@ public static class Scenes
 
 	static void DressUp ()
 	{
-		GameObject main = Main (typeof (dressup4));
+		GameObject main = Common (typeof (dressup4));
 		dressup4 dressup = main.GetComponent<dressup4> ();
 		dressup.Textures = Sprites ("texture", 10);
 		dressup.CAPS = Sprites ("cap", 5);
@@ -206,7 +206,7 @@ public static class Scenes
 
 	static void Last ()
 	{
-		GameObject main = Main (typeof (last_scene5));
+		GameObject main = Common (typeof (last_scene5));
 		main.GetComponent<last_scene5> ().COlorShirt = Off<SpriteRenderer> (Make ("COlorShirt", 0, 0, typeof (SpriteRenderer)));
 		for (int i = 1; i <= 3; i++) {
 			GameObject color = Make ("color (" + i + ")", 2 * i - 4, -2, typeof (SpriteRenderer));

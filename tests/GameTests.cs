@@ -119,6 +119,16 @@ public class GameTests
 	}
 
 	[Fact]
+	public void EachSceneAsksForItsBannerAtItsPosition ()
+	{
+		string[] positions = { "RIGHT", "BOTTOM", "BOTTOM", "BOTTOM", "TOP", "RIGHT" };
+		for (int scene = 0; scene < positions.Length; scene++) {
+			Reach (scene);
+			Assert.Equal ("ad: banner at POSITION_" + positions[scene], said.Last ());
+		}
+	}
+
+	[Fact]
 	public void EscapeReturnsToTheMenuFromCuttingStitchingDressUpAndLast ()
 	{
 		foreach (int scene in new[] { 1, 3, 4, 5 }) {
@@ -152,11 +162,12 @@ public class GameTests
 	public void ShowerCountsEachDropOnceWhenFullyWetAndEndsAtTheTwentyFirst ()
 	{
 		Reach (1);
-		Play ("wait 10", "drag machine_part -4 4.41 5", "click fun_btn1", "wait 1.5", "click OFF", "drag machine_part -4 4.41 0.2");
-		Assert.True (Obj ("drop (10)").GetComponent<SpriteRenderer> ().color.a < 1);
+		Play ("wait 10", "drag machine_part -4 4.41 5", "click fun_btn1", "wait 1.5", "click OFF", "drag machine_part -4 4.41 1.6");
+		float alpha = Obj ("drop (10)").GetComponent<SpriteRenderer> ().color.a;
+		Assert.True (alpha > 0.5f && alpha < 1);
 		Assert.True (On<BoxCollider> ("drop (10)"));
-		Play ("drag machine_part -2.3 4.41 5");
-		Assert.False (On<BoxCollider> ("drop (17)"));
+		Play ("drag machine_part -2.55 4.41 9");
+		Assert.False (On<BoxCollider> ("drop (20)"));
 		Assert.True (On<BoxCollider> ("drop (21)"));
 		Assert.DoesNotContain ("sound plays: Fantastic", said);
 		Assert.False (On<tk2dButton> ("fun_btn2"));
@@ -207,10 +218,11 @@ public class GameTests
 		Reach (4);
 		Play ("wait 2.5", "click textures3", "click rightBtn");
 		Assert.Equal ("texture 3", Obj ("textureonshirt").GetComponent<SpriteRenderer> ().sprite.name);
-		Assert.False (Obj ("rightBtn").GetComponent<UnityEngine.UI.Button> ().interactable);
-		Assert.True (Obj ("leftBtn").GetComponent<UnityEngine.UI.Button> ().interactable);
+		Assert.Equal (new[] { true, false }, new[] { "leftBtn", "rightBtn" }.Select (b => Obj (b).GetComponent<UnityEngine.UI.Button> ().interactable));
+		Assert.Equal (38f, Obj ("items").transform.localPosition.x);
 		Play ("click leftBtn");
-		Assert.False (Obj ("leftBtn").GetComponent<UnityEngine.UI.Button> ().interactable);
+		Assert.Equal (new[] { false, true }, new[] { "leftBtn", "rightBtn" }.Select (b => Obj (b).GetComponent<UnityEngine.UI.Button> ().interactable));
+		Assert.Equal (-34.5f, Obj ("items").transform.localPosition.x);
 		string[] picks = { "caps (2)", "dresses (3)", "faces (1)", "glasses (4)", "mufflers (2)" };
 		for (int k = 1; k <= 5; k++)
 			Play ("click selection_btn" + k, "wait 1.5", "click " + picks[k - 1], "wait 1.5");
