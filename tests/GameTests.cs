@@ -145,7 +145,12 @@ public class GameTests
 	{
 		Reach (1);
 		Play ("wait 10");
-		Play (dress);
+		Play (dress.Take (8).ToArray ());
+		Play ("drag pressMachine -0.5 2.15 2");
+		float ironLayer = Obj ("ironLayer").GetComponent<SpriteRenderer> ().color.a;
+		Play ("drag pressMachine 1.2 2.15 0.3");
+		Assert.True (Obj ("ironLayer").GetComponent<SpriteRenderer> ().color.a < ironLayer);
+		Play (dress.Skip (8).ToArray ());
 		Play ("wait 19.5", "click fun_btn4", "wait 23");
 		Assert.True (Obj ("dress2").activeInHierarchy && !Obj ("dress1").activeInHierarchy);
 		Assert.True (On<tk2dButton> ("fun_btn1"));
@@ -179,6 +184,8 @@ public class GameTests
 	[Fact]
 	public void JoiningNeedsAllEightShirtPiecesThenBothLegs ()
 	{
+		Reach (2);
+		Play ("wait 2.5", "click btn_1", "wait 1.5", "drag shirt -2 1.5 1", "drag f_piece1 -2 1.5 1");
 		Reach (2);
 		Play ("wait 2.5", "click btn_2", "click btn_1", "wait 1.5", "drag shirt 5 5 1");
 		Assert.Equal ("(1.75, 2, 0)", Obj ("shirt").transform.position.ToString ());

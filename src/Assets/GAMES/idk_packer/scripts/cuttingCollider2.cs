@@ -48,7 +48,7 @@ public class cuttingCollider2 : MonoBehaviour {
         if (gameObject.transform.name == "pressMachine" && col.gameObject.transform.tag == "water_drop")
         {
             col.gameObject.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, col.gameObject.GetComponent<SpriteRenderer>().color.a - 0.05f);
-            GameObject.Find("ironLayer").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, col.gameObject.GetComponent<SpriteRenderer>().color.a - 0.05f);
+            GameObject.Find("ironLayer").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, GameObject.Find("ironLayer").GetComponent<SpriteRenderer>().color.a - 0.05f);
 
             if (col.gameObject.GetComponent<SpriteRenderer>().color.a <= 0)
             {

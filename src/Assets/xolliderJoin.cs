@@ -6,7 +6,8 @@ public class xolliderJoin : MonoBehaviour {
 	public static int shirtCount=0;
 	public static int pantCount=0;
 	void Start () {
-	
+		shirtCount=0;
+		pantCount=0;
 	}
 	
 	void Update () {
