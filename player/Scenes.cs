@@ -136,7 +136,7 @@ public static class Scenes
 			Tagged (Make ("leg-" + i, 6, 3 - 2 * i, clothes[2].transform, typeof (SpriteRenderer), typeof (Drag)), "pant_j", 0.5f);
 		clothes[1].SetActive (false);
 		clothes[2].SetActive (false);
-		Make ("joinCollider", -2, 1.5f, typeof (BoxCollider), typeof (xolliderJoin));
+		Make ("joinCollider", -2, 1.5f, typeof (BoxCollider), typeof (colliderJoin));
 		Make ("clothesHit", -2, 1.5f, typeof (ParticleSystem));
 		Off<SpriteRenderer> (Make ("indicator", -2, 1.5f, typeof (SpriteRenderer)));
 		for (int i = 1; i <= 2; i++)

@@ -189,7 +189,7 @@ public class GameTests
 		Reach (2);
 		Play ("wait 2.5", "click btn_2", "click btn_1", "wait 1.5", "drag shirt 5 5 1");
 		Assert.Equal ("(1.75, 2, 0)", Obj ("shirt").transform.position.ToString ());
-		Assert.Equal (0, xolliderJoin.shirtCount);
+		Assert.Equal (0, colliderJoin.shirtCount);
 		foreach (string piece in new[] { "shirt", "f_piece1", "f_piece2", "f_piece3", "f_piece4", "f_piece5", "f_piece6" })
 			Play ("drag " + piece + " -2 1.5 1");
 		Play ("wait 1.5");

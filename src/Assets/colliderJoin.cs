@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public class xolliderJoin : MonoBehaviour {
+public class colliderJoin : MonoBehaviour {
 
 	public static int shirtCount=0;
 	public static int pantCount=0;
