@@ -43,7 +43,7 @@ public class GameTests
 	{
 		Engine.Reset ();
 		GameObject packet = new GameObject ("close_packet"), girl = new GameObject ("GIRL");
-		MonoBehaviour[] cameras = { new GameObject ("camera").AddComponent<camera_script> (), new GameObject ("camera2").AddComponent<camera_script_gril_move> () };
+		MonoBehaviour[] cameras = { new GameObject ("camera").AddComponent<camera_script> (), new GameObject ("camera2").AddComponent<camera_script_girl_move> () };
 		foreach (MonoBehaviour camera in cameras) {
 			Set (camera, "xMin", -1);
 			Set (camera, "xMax", 1);

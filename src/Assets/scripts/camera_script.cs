@@ -14,7 +14,7 @@ public class camera_script : MonoBehaviour
     [SerializeField]
     private float yMax;
 
-    Transform tsrget;
+    Transform target;
 
 
     void Start()
@@ -22,16 +22,16 @@ public class camera_script : MonoBehaviour
         if (!object_1got)
         {
             object_1got = true;
-            tsrget = GameObject.Find("close_packet").transform;
+            target = GameObject.Find("close_packet").transform;
         }// end if 
         else
         {
-            tsrget = GameObject.Find("close_packet").transform;
+            target = GameObject.Find("close_packet").transform;
         }
     }
 
     void LateUpdate()
     {
-        transform.position = new Vector3(Mathf.Clamp(tsrget.position.x, xMin, xMax), Mathf.Clamp(tsrget.position.y, yMin, yMax), transform.position.z);
+        transform.position = new Vector3(Mathf.Clamp(target.position.x, xMin, xMax), Mathf.Clamp(target.position.y, yMin, yMax), transform.position.z);
     }
 }//end class 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class camera_script_gril_move : MonoBehaviour
+public class camera_script_girl_move : MonoBehaviour
 {
 
     private bool object_1got;
@@ -14,17 +14,17 @@ public class camera_script_gril_move : MonoBehaviour
     [SerializeField]
     private float yMax;
 
-    Transform tsrget;
+    Transform target;
 
 
     void Start()
     {
         
-            tsrget = GameObject.Find("GIRL").transform;
+            target = GameObject.Find("GIRL").transform;
     }
 
     void LateUpdate()
     {
-        transform.position = new Vector3(Mathf.Clamp(tsrget.position.x, xMin, xMax), Mathf.Clamp(tsrget.position.y, yMin, yMax), transform.position.z);
+        transform.position = new Vector3(Mathf.Clamp(target.position.x, xMin, xMax), Mathf.Clamp(target.position.y, yMin, yMax), transform.position.z);
     }
 }//end class 
