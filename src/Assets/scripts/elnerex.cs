@@ -24,131 +24,131 @@ namespace ralsanix
         {
             iTween.MoveTo(GameObject.Find(str).gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void move(GameObject str, float val_1, float val_2, float t)
+        public static void move(GameObject obj, float val_1, float val_2, float t)
         {
-            iTween.MoveTo(str.gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(obj.gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void move_x(string str, float val, float t)
         {
             iTween.MoveTo(GameObject.Find(str).gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void move_x(GameObject str, float val, float t)
+        public static void move_x(GameObject obj, float val, float t)
         {
-            iTween.MoveTo(str.gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(obj.gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void move_y(string str, float val, float t)
         {
             iTween.MoveTo(GameObject.Find(str).gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void move_y(GameObject str, float val, float t)
+        public static void move_y(GameObject obj, float val, float t)
         {
-            iTween.MoveTo(str.gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(obj.gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void rotate(string str, float val, float t)
         {
             iTween.RotateTo(GameObject.Find(str).gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void rotate(GameObject str, float val, float t)
+        public static void rotate(GameObject obj, float val, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.RotateTo(obj.gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void rotate_by(string str, float val)
         {
             iTween.RotateBy(GameObject.Find(str).gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
         }
-        public static void rotate_by(GameObject str, float val)
+        public static void rotate_by(GameObject obj, float val)
         {
-            iTween.RotateBy(str.gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
+            iTween.RotateBy(obj.gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
         }
 
         public static void scale(string str, float val_1, float val_2, float t)
         {
             iTween.ScaleTo(GameObject.Find(str).gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void scale(GameObject str, float val_1, float val_2, float t)
+        public static void scale(GameObject obj, float val_1, float val_2, float t)
         {
-            iTween.ScaleTo(str.gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(obj.gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale_x(string str, float val, float t)
         {
             iTween.ScaleTo(GameObject.Find(str).gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void scale_x(GameObject str, float val, float t)
+        public static void scale_x(GameObject obj, float val, float t)
         {
-            iTween.ScaleTo(str.gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(obj.gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale_y(string str, float val, float t)
         {
             iTween.ScaleTo(GameObject.Find(str).gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void scale_y(GameObject str, float val, float t)
+        public static void scale_y(GameObject obj, float val, float t)
         {
-            iTween.ScaleTo(str.gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(obj.gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void shake(string str, float val_1, float val_2, float t)
         {
             iTween.ShakeScale(GameObject.Find(str).gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake(GameObject str, float val_1, float val_2, float t)
+        public static void shake(GameObject obj, float val_1, float val_2, float t)
         {
-            iTween.ShakeScale(str.gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.ShakeScale(obj.gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_x(string str, float val, float t)
         {
             iTween.ShakeScale(GameObject.Find(str).gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake_x(GameObject str, float val, float t)
+        public static void shake_x(GameObject obj, float val, float t)
         {
-            iTween.ShakeScale(str.gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.ShakeScale(obj.gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_y(string str, float val, float t)
         {
             iTween.ShakeScale(GameObject.Find(str).gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake_y(GameObject str, float val, float t)
+        public static void shake_y(GameObject obj, float val, float t)
         {
-            iTween.ShakeScale(str.gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.ShakeScale(obj.gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_z(string str, float val, float t)
         {
             iTween.ShakeScale(GameObject.Find(str).gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake_z(GameObject str, float val, float t)
+        public static void shake_z(GameObject obj, float val, float t)
         {
-            iTween.ShakeScale(str.gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.ShakeScale(obj.gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void col_on(string str)
         {
             GameObject.Find(str).gameObject.GetComponent<BoxCollider>().enabled = true;
         }
-        public static void col_on(GameObject str)
+        public static void col_on(GameObject obj)
         {
-            str.gameObject.GetComponent<BoxCollider>().enabled = true;
+            obj.gameObject.GetComponent<BoxCollider>().enabled = true;
         }
         public static void col_off(string str)
         {
             GameObject.Find(str).gameObject.GetComponent<BoxCollider>().enabled = false;
 
         }
-        public static void col_off(GameObject str)
+        public static void col_off(GameObject obj)
         {
-            str.gameObject.GetComponent<BoxCollider>().enabled = false;
+            obj.gameObject.GetComponent<BoxCollider>().enabled = false;
         }
         public static void but_off(string str)
         {
             GameObject.Find(str).gameObject.GetComponent<tk2dButton>().enabled = false;
         }
-        public static void but_off(GameObject str)
+        public static void but_off(GameObject obj)
         {
-            str.gameObject.GetComponent<tk2dButton>().enabled = false;
+            obj.gameObject.GetComponent<tk2dButton>().enabled = false;
         }
         public static void but_on(string str)
         {
             GameObject.Find(str).gameObject.GetComponent<tk2dButton>().enabled = true;
         }
-        public static void but_on(GameObject str)
+        public static void but_on(GameObject obj)
         {
-            str.gameObject.GetComponent<tk2dButton>().enabled = true;
+            obj.gameObject.GetComponent<tk2dButton>().enabled = true;
         }
         public static void sprite_on(string str)
         {
@@ -156,44 +156,44 @@ namespace ralsanix
         }
 
 
-        public static void sprite_on(GameObject str)
+        public static void sprite_on(GameObject obj)
         {
-            str.gameObject.GetComponent<SpriteRenderer>().enabled = true;
+            obj.gameObject.GetComponent<SpriteRenderer>().enabled = true;
         }
         public static void sprite_off(string str)
         {
 
             GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().enabled = false;
         }
-        public static void sprite_off(GameObject str)
+        public static void sprite_off(GameObject obj)
         {
 
-            str.gameObject.GetComponent<SpriteRenderer>().enabled = false;
+            obj.gameObject.GetComponent<SpriteRenderer>().enabled = false;
         }
         public static void layer(string str, int n)
         {
             GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().sortingOrder = n;
         }
-        public static void layer(GameObject str, int n)
+        public static void layer(GameObject obj, int n)
         {
-            str.gameObject.GetComponent<SpriteRenderer>().sortingOrder = n;
+            obj.gameObject.GetComponent<SpriteRenderer>().sortingOrder = n;
         }
         public static void animator_off(string str)
         {
             GameObject.Find(str).gameObject.GetComponent<Animator>().enabled = false;
         }
-        public static void animator_off(GameObject str)
+        public static void animator_off(GameObject obj)
         {
-            str.gameObject.GetComponent<Animator>().enabled = false;
+            obj.gameObject.GetComponent<Animator>().enabled = false;
         }
 
         public static void animator_on(string str)
         {
             GameObject.Find(str).gameObject.GetComponent<Animator>().enabled = true;
         }
-        public static void animator_on(GameObject str)
+        public static void animator_on(GameObject obj)
         {
-            str.gameObject.GetComponent<Animator>().enabled = true;
+            obj.gameObject.GetComponent<Animator>().enabled = true;
         }
 
         public static IEnumerator particles_1()
@@ -308,18 +308,18 @@ namespace ralsanix
         {
             iTween.ScaleTo(GameObject.Find(str), iTween.Hash("x", 0.8f, "y", 0.8f, "easetype", iTween.EaseType.linear, "time", 0.5f, "looptype", iTween.LoopType.pingPong));
         }
-        public static void pop_up(GameObject str)
+        public static void pop_up(GameObject obj)
         {
-            iTween.ScaleTo(str, iTween.Hash("x", 0.8f, "y", 0.8f, "easetype", iTween.EaseType.linear, "time", 0.5f, "looptype", iTween.LoopType.pingPong));
+            iTween.ScaleTo(obj, iTween.Hash("x", 0.8f, "y", 0.8f, "easetype", iTween.EaseType.linear, "time", 0.5f, "looptype", iTween.LoopType.pingPong));
         }
 
         public static void pop_Stop(string str)
         {
             iTween.ScaleTo(GameObject.Find(str), iTween.Hash("x", 1f, "y", 1f, "easetype", iTween.EaseType.linear, "time", 0.100f));
         }
-        public static void pop_Stop(GameObject str)
+        public static void pop_Stop(GameObject obj)
         {
-            iTween.ScaleTo(str, iTween.Hash("x", 1f, "y", 1f, "easetype", iTween.EaseType.linear, "time", 0.100f));
+            iTween.ScaleTo(obj, iTween.Hash("x", 1f, "y", 1f, "easetype", iTween.EaseType.linear, "time", 0.100f));
         }
         /////// path
 
