@@ -232,14 +232,14 @@ namespace alsalio_namespace
 		{
 
 			
-			(GameObject.Find (name).GetComponent<SpriteRenderer> ()).flipX = true;
+			GameObject.Find (name).GetComponent<SpriteRenderer> ().flipX = true;
 
 		}
 		public static void flipY(string name)
 		{
 
 			
-			(GameObject.Find (name).GetComponent<SpriteRenderer> ()).flipY = true;
+			GameObject.Find (name).GetComponent<SpriteRenderer> ().flipY = true;
 
 		}
 

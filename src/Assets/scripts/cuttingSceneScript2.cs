@@ -27,7 +27,7 @@ public class cuttingSceneScript2 : MonoBehaviour {
 		}
 		yield return new WaitForSeconds (0.3f);
 		for (int zq=1; zq<=4; zq++) {
-			GameObject.Find ("fun_btn" + zq).GetComponent<Animator> ().enabled = false;;
+			GameObject.Find ("fun_btn" + zq).GetComponent<Animator> ().enabled = false;
 		}
 		GameObject.Find ("fun_btn1").GetComponent<tk2dButton> ().enabled = true;
 		iTween.ShakeScale (GameObject.Find ("fun_btn1"), iTween.Hash ("x",0.1f , "y", 0.1f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.loop));
@@ -62,7 +62,7 @@ public class cuttingSceneScript2 : MonoBehaviour {
 		}
 		yield return new WaitForSeconds (0.3f);
 		for (int zq=1; zq<=4; zq++) {
-			GameObject.Find ("fun_btn" + zq).GetComponent<Animator> ().enabled = false;;
+			GameObject.Find ("fun_btn" + zq).GetComponent<Animator> ().enabled = false;
 		}
 		iTween.ShakeScale (GameObject.Find ("fun_btn1"), iTween.Hash ("x",0.1f , "y", 0.1f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.loop));
 		GameObject.Find ("fun_btn1").GetComponent<tk2dButton> ().enabled = true;
